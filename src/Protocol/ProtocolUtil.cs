@@ -148,9 +148,7 @@ namespace ElveTra.Protocol
 
         internal static DataRequest BuildBuzzerAlarmRequest(ConnectionType connectionType, ushort state)
         {
-            // This sends CommandId.Buzzer and its "EDB" string, so the request is identical to
-            // BuildBuzzerEnableRequest and the BuzzerAlarm entry in CommandMap is never used here.
-            return new DataRequest(connectionType, RequestType.Set, CommandId.Buzzer, CommandMap[CommandId.Buzzer], string.Format("{0}", state));
+            return new DataRequest(connectionType, RequestType.Set, CommandId.BuzzerAlarm, CommandMap[CommandId.BuzzerAlarm], string.Format("{0}", state));
         }
 
         /// <summary>

@@ -1,0 +1,9 @@
+namespace ElveTra.Protocol
+{
+    /// <summary>
+    /// Battery state of the power unit, carried by BatteryStateEventArgs.
+    /// </summary>
+    public class BatteryState
+    {
+    }
+}
