@@ -179,13 +179,12 @@ namespace ElveTra.Protocol
             {
                 return string.Empty;
             }
-            string tempValue = value;
-            if (tempValue.Length >= 2)
-                tempValue = tempValue.Insert(tempValue.Length - 1, ".");
+            if (value.Length >= 2)
+                value = value.Insert(value.Length - 1, ".");
             else
-                tempValue = string.Format("0.{0}", tempValue);
+                value = string.Format("0.{0}", value);
 
-            return tempValue;
+            return value;
         }
         #endregion
     }
